@@ -6,11 +6,9 @@ GameObject coin = new GameObject("Coin");
 coin.AddComponent<coin>();
 GameObject ads = new GameObject("Ads");
 ads.AddComponent<AdScript>();
-GameObject reloadedCopy = new GameObject("Ads");
-reloadedCopy.AddComponent<AdScript>();
 
 Time.deltaTime = 0.02f;
-foreach (GameObject gameObject in new[] { coin, ads, reloadedCopy }) gameObject.SendMessage("Start");
+foreach (GameObject gameObject in new[] { coin, ads }) gameObject.SendMessage("Start");
 coin.SendMessage("OnTriggerEnter", new GameObject("Magnet") { tag = "moveCoinObj" }.AddComponent<Collider>());
 for (int frame = 0; frame < 5; frame++)
 {

@@ -82,6 +82,7 @@ public class AdScript : MonoBehaviour {
     {
         string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
         string myAdUnitId = adUnitId;
+        if (interstitial != null) interstitial.Destroy();
         // A new interstitial each request, so the close handler is attached to every replacement.
         interstitial = new InterstitialAd(myAdUnitId);
         AdRequest request = new AdRequest.Builder().

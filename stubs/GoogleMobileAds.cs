@@ -33,6 +33,7 @@ public class InterstitialAd
     public InterstitialAd(string adUnitId) => this.adUnitId = adUnitId;
     public void LoadAd(AdRequest request) => loaded = true;
     public bool IsLoaded() => loaded;
+    public void Destroy() => OnAdClosed = null;
 
     public void Show()
     {
