@@ -81,10 +81,9 @@ public class AdScript : MonoBehaviour {
     private void RequestInterstitialAds()
     {
         string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
-        string myAdUnitId = adUnitId;
         if (interstitial != null) interstitial.Destroy();
         // A new interstitial each request, so the close handler is attached to every replacement.
-        interstitial = new InterstitialAd(myAdUnitId);
+        interstitial = new InterstitialAd(adUnitId);
         AdRequest request = new AdRequest.Builder().
           Build();
 
